@@ -76,6 +76,7 @@ public class GameFourAnimatePrefabScript : MonoBehaviour {
     public void StartDeath()
     {
         startDeath = true;
+        isDeath = true;
 
         Debug.Log("Start Death");
         

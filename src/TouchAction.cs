@@ -170,6 +170,13 @@ public class TouchAction : MonoBehaviour {                                      
 							goBackAction();
 				break;
 			case "ejik":
+							ejikcontroller ejikController = aHit.transform.gameObject.GetComponent<ejikcontroller>();
+							ejikController.click();
+					
+					if (audio.volume > 0f) 
+					        {
+							    scripts.onejikclick();
+					        }
 				break;
 			case "star_prefab":
 				
@@ -234,12 +241,12 @@ public class TouchAction : MonoBehaviour {                                      
 						if (Input.GetMouseButtonUp(0) || (Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Ended)) {			//touch action
 			onClick ();
 							}
-						// Escape and Menu both toggle the current level; with GameNum at -1 IsPlay
-						// would read index -1.
-						if (Input.GetKeyDown (KeyCode.Escape)) {
+						// Escape and Menu both toggle the current level; with GameNum at -1 no level
+						// runs and they do nothing.
+						if (Input.GetKeyDown (KeyCode.Escape) && GameNum != -1) {
 							startGame(GameNum);
 						}
-						if (Input.GetKeyDown (KeyCode.Menu)) {
+						if (Input.GetKeyDown (KeyCode.Menu) && GameNum != -1) {
 							startGame(GameNum);
 				}
 		  

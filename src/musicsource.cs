@@ -12,6 +12,7 @@ public class musicsource : MonoBehaviour {
 	void Start () {
 	}
 	public void onmissclick(){
+		AudioSource.PlayClipAtPoint(missclick, transform.position);
 	}
 	public void onmenuclick(){
 		// Needs an AudioSource on this object. Stopping first replaces any playing track.
