@@ -81,8 +81,11 @@ public class JobTests : SceneTest {
 		Tap(mushroom.transform.position);
 		Assert.Equal(1, Printed("sound: mushroomclick"));
 		Assert.Equal("brokenMushroom", mushroom.GetComponent<SpriteRenderer>().sprite.name);
-		Assert.Single(All<PepaOverlay>());
-		Host.Run(2.1f);
+		Transform chick = All<PepaOverlay>().Single().transform;
+		chick.position = new Vector3(chick.position.x, 6f, 5f);
+		Host.Run(0.25f);
+		Assert.InRange(chick.position.y, 4f, 5.5f);
+		Host.Run(1.85f);
 		Assert.Empty(All<PepaOverlay>());
 		Assert.DoesNotContain(mushroom, All<prefab_controller>());
 		TapOn("GameButton");
@@ -194,9 +197,9 @@ public class JobTests : SceneTest {
 		Assets.AGameLevel level = touch.levels[1];
 		GameObject kept = new GameObject("Kept");
 		GameObject listed = new GameObject("Listed");
-		level.AddObjectToDelete(listed);
-		level.AddObjectToDelete(listed);
 		level.AddObjectToDelete(kept);
+		level.AddObjectToDelete(kept);
+		level.AddObjectToDelete(listed);
 		level.RemoveFromObjectsToDelete(kept);
 		level.DeleteAllObjectsToDelete();
 		Host.Step();
