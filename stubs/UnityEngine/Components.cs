@@ -2,7 +2,6 @@
 // Nothing is drawn, played or animated: sprites and sounds are named placeholders.
 using System;
 using System.Collections.Generic;
-using System.Linq;
 
 namespace UnityEngine
 {
