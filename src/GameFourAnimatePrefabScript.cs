@@ -81,7 +81,7 @@ public class GameFourAnimatePrefabScript : MonoBehaviour {
         Debug.Log("Start Death");
         
         parentController.animation.Stop();
-        GetComponent<BoxCollider2D>().enabled = true;
+        GetComponent<BoxCollider2D>().enabled = false;
         startDeath = true;
     }
 

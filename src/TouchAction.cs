@@ -59,9 +59,10 @@ public class TouchAction : MonoBehaviour {                                      
 			GameNum = LevelNum;
 		}
 		SpriteRenderer aTransform = gameButton.GetComponent<SpriteRenderer>();
-		// stop the level that was running before
+		// stop the level that was running before, and its timer
 		if (LevelNum != GameNum && IsPlay(GameNum)) {
 				levels[GameNum].StopGame();
+				StopCoroutine("GameTimer");
 		}
 		GameNum = LevelNum;
 		Debug.Log("IS PLAY: " + IsPlay(GameNum).ToString() + "\n GameNUM : " + GameNum);

@@ -54,8 +54,8 @@ public class alternativefoxcontroller : MonoBehaviour {
 		}
 	}
 	public void click(){
-		// Only a tap while left is true (arrived or pacing leftwards) sends it out.
-		if (!left){
+		// A tap before it walks on brings it on; a tap while it walks on or paces sends it out.
+		if (!left && !passiveGo){
 			setgoOn();
 		} else if (left || passiveGo){
 			setgetOut();
@@ -95,10 +95,10 @@ public class alternativefoxcontroller : MonoBehaviour {
 		} else
 		{
 			frame_count = frames;
-			if (left || ((passiveGo) && (!(left))))
+			if (left || ((passiveGo) && (left)))
 			{
 				animateLeft();
-			} else if ((passiveGo && left) || getOut)
+			} else if ((passiveGo && !(left)) || getOut)
 			{
 				animateRight();
 			}
@@ -119,9 +119,9 @@ public class alternativefoxcontroller : MonoBehaviour {
 	}
 
 	IEnumerator fox_goOn() {
-		// Waits sec seconds (15 by default), then walks on only if left is still false.
+		// Waits sec seconds (15 by default), then walks on only if it is not on already.
 		yield return new WaitForSeconds(sec);
-		if (!left)
+		if (!left && !passiveGo)
 		{
 			click();
 			// Cleared so movegoOn takes the approach branch toward goOnPos rather than the pacing

@@ -67,10 +67,10 @@ public class ejikcontroller : MonoBehaviour {
 		} else
 		{
 			frame_count = frames;
-			// left false steps left_sprites and left true steps right_sprites. setNewSprite shows
-			// right sprites only while getOut, left sprites only while goOn, and nothing when
-			// idle.
-			if (left == false)
+			// left true (walking on, arrived) steps left_sprites and left false steps right_sprites,
+			// as setNewSprite shows right sprites only while getOut, left sprites only while goOn,
+			// and nothing new when idle.
+			if (left == true)
 			{
 				if (left_sprite_num == (left_sprites.Length-1)) {
 					left_sprite_num = 0;

@@ -1,9 +1,11 @@
+using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
 /// <summary>
 /// The rules that the jobs rest on: the level timer and switching, the keys, whose balls are whose, the
-/// mushrooms' ground, death, the background's wrap points, and the walkers' timers and taps.
+/// mushrooms' ground, death, the background's wrap points, and the walkers' timers, taps and sprites.
 /// </summary>
 public class RuleTests : SceneTest {
 
@@ -20,6 +22,7 @@ public class RuleTests : SceneTest {
 
 	[Fact]
 	public void ChoosingAnotherLevelStopsTheOneThatPlays () {
+		touch.levels[0].TimeInterval = 5f;
 		TapOn("Level0Chooser");
 		Host.Run(3.1f);
 		TapOn("Level1Chooser");
@@ -29,6 +32,8 @@ public class RuleTests : SceneTest {
 		Assert.Null(GameObject.Find("Meadow"));
 		Assert.True(touch.levels[1].IsPlay);
 		Assert.Equal(1, touch.GameNum);
+		Host.Run(2f);
+		Assert.True(touch.levels[1].IsPlay);
 	}
 
 	[Theory]
@@ -74,6 +79,7 @@ public class RuleTests : SceneTest {
 		while (Printed("Start Death") == 0) {
 			Host.Step();
 		}
+		Assert.False(GameObject.Find("JumpingCharacter").GetComponent<BoxCollider2D>().enabled);
 		Tap(new Vector3(10f, 5f, 0f));
 		Assert.Equal(1, Printed("sound: JumpsMusic"));
 		Assert.True(GameObject.Find("JumpingCharacter").transform.position.y < 2f);
@@ -103,12 +109,22 @@ public class RuleTests : SceneTest {
 		Host.Run(17.5f);
 		Assert.Equal(14.5f, At("Fox").x, 0.2f);
 		TapOn("Hedgehog");
-		Host.Run(2f);
+		Assert.Equal(2, HedgehogSprites(100).Count(name => name.StartsWith("ejikRight")));
 		Assert.True(At("Hedgehog").x <= -3f);
 		Host.Run(19f);
 		Assert.True(At("Hedgehog").x <= -3f);
-		Host.Run(2.5f);
+		Assert.Equal(2, HedgehogSprites(125).Count(name => name.StartsWith("ejikLeft")));
 		Assert.Equal(4f, At("Hedgehog").x, 0.2f);
+	}
+
+	// The names of the sprites that the hedgehog shows during these frames.
+	static HashSet<string> HedgehogSprites (int frames) {
+		HashSet<string> names = new HashSet<string>();
+		for (int i = 0; i < frames; i++) {
+			Host.Step();
+			names.Add(GameObject.Find("Hedgehog").GetComponent<SpriteRenderer>().sprite.name);
+		}
+		return names;
 	}
 
 	[Fact]
@@ -135,5 +151,16 @@ public class RuleTests : SceneTest {
 		Host.Run(4f);
 		Assert.True(o.transform.position.x >= 25.5f);
 		Assert.False(fox.getOut);
+		// on its timer again, then a tap while it paces to the right
+		Host.Run(18f);
+		while (fox.left) {
+			Host.Step();
+		}
+		Sprite shown = o.GetComponent<SpriteRenderer>().sprite;
+		Host.Run(0.22f);
+		Assert.NotEqual(shown, o.GetComponent<SpriteRenderer>().sprite);
+		fox.click();
+		Host.Run(4f);
+		Assert.True(o.transform.position.x >= 25.5f);
 	}
 }
