@@ -95,7 +95,7 @@ public class alternativefoxcontroller : MonoBehaviour {
 		} else
 		{
 			frame_count = frames;
-			if (left || ((passiveGo) && (left)))
+			if (left)
 			{
 				animateLeft();
 			} else if ((passiveGo && !(left)) || getOut)
