@@ -1,7 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using System;
-using System.Collections.Generic;
 using Assets;
 
 public class TouchAction : MonoBehaviour {                                      //Action with touch on screen game script
@@ -30,7 +28,6 @@ public class TouchAction : MonoBehaviour {                                      
 	public FirstGameScript FirstGame;
 	public AGameLevel[] levels;
 	public int GameNum;
-	static Dictionary<string, int> cm;
 
 	void Start () {
 		scripts = this.transform.gameObject.GetComponent<musicsource>();
