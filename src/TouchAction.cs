@@ -23,14 +23,14 @@ public class TouchAction : MonoBehaviour {                                      
 	public Sprite gameButtonTrue;
 	public Sprite gameButtonFalse;
 	public GameObject gameButton;
-	musicsource scripts;
+	musicsource musSource;
 	public GoogleMobileAdsDemoScript AdsScript;
 	public FirstGameScript FirstGame;
 	public AGameLevel[] levels;
 	public int GameNum;
 
 	void Start () {
-		scripts = this.transform.gameObject.GetComponent<musicsource>();
+		musSource = this.transform.gameObject.GetComponent<musicsource>();
 		audio.volume = 1f;
 		Buttons = GameObject.Find("Buttons");                                       //play button
 
@@ -55,7 +55,7 @@ public class TouchAction : MonoBehaviour {                                      
 		if (GameNum == -1){
 			GameNum = LevelNum;
 		}
-		SpriteRenderer aTransform = gameButton.GetComponent<SpriteRenderer>();
+		SpriteRenderer gameButtonRenderer = gameButton.GetComponent<SpriteRenderer>();
 		// stop the level that was running before, and its timer
 		if (LevelNum != GameNum && IsPlay(GameNum)) {
 				levels[GameNum].StopGame();
@@ -67,21 +67,21 @@ public class TouchAction : MonoBehaviour {                                      
 		// the menu returns.
 		if (!IsPlay(GameNum)){
 				levels[GameNum].StartGame();
-				aTransform.sprite = gameButtonTrue;
+				gameButtonRenderer.sprite = gameButtonTrue;
 				GUI.GetComponent<Animation>().clip = getOut;
 				GUI.GetComponent<Animation>().Play();
-				scripts.ongameStart();
+				musSource.ongameStart();
 				// GameTimer calls startGame with the same index after TimeInterval, which toggles
 				// the level again.
 				StartCoroutine("GameTimer");
 				gameStart = false;
 		} else {      //if we going to stop game
-				scripts.EndGame ();
+				musSource.EndGame ();
 				levels[GameNum].StopGame();
-				aTransform.sprite = gameButtonFalse;
+				gameButtonRenderer.sprite = gameButtonFalse;
 				GUI.GetComponent<Animation>().clip = goOn;
 				GUI.GetComponent<Animation>().Play();
-				scripts.onmenuclick();
+				musSource.onmenuclick();
 				
 				// Reset to -1 so the next menu tap or key press picks a fresh level instead of
 				// toggling the old one.
@@ -98,17 +98,17 @@ public class TouchAction : MonoBehaviour {                                      
 	//----------------------- Setting Audio in game---------------
 	void setAudio()
 	{
-		SpriteRenderer aTransform = audioButton.GetComponent<SpriteRenderer>();
+		SpriteRenderer audioButtonRenderer = audioButton.GetComponent<SpriteRenderer>();
 		// Volume is the only mute flag; the click handlers below check it before playing their
 		// sounds.
 		if (audio.volume > 0f)
 				{
 					audio.volume = 0f;
-					aTransform.sprite = audioFalse;
+					audioButtonRenderer.sprite = audioFalse;
 				} 
 		else 
 				{
- 					aTransform.sprite = audioTrue;
+ 					audioButtonRenderer.sprite = audioTrue;
 					audio.volume = 1f;
 				}
 	}	
@@ -127,23 +127,23 @@ public class TouchAction : MonoBehaviour {                                      
 			switch (aHit.transform.tag.ToString()) {
 			
 			case "Capitoshka":
-							scripts.ChikensPlay();					
+							musSource.ChikensPlay();					
 							
 							if (aHit.transform.gameObject.GetComponent<PeppeControllerScript>().IsSmall == false)
 							{
-								ball_controllers Team=GameObject.FindGameObjectWithTag("BallsController").GetComponent<ball_controllers>();
-								Team.StartCoroutine("clone_prefab");
+								ball_controllers ballsController=GameObject.FindGameObjectWithTag("BallsController").GetComponent<ball_controllers>();
+								ballsController.StartCoroutine("clone_prefab");
 							}
 							
 					
 				break;
 			
 			case "prefab":
-							prefab_controller prf = aHit.transform.gameObject.GetComponent<prefab_controller>();			
-							prf.delete(true);
+							prefab_controller prefabController = aHit.transform.gameObject.GetComponent<prefab_controller>();			
+							prefabController.delete(true);
 		                        if (audio.volume > 0f)
 								        {
-											scripts.onmushroomclick(); 
+											musSource.onmushroomclick(); 
 								        }
 
 						break;
@@ -154,7 +154,7 @@ public class TouchAction : MonoBehaviour {                                      
 					if (audio.volume > 0f) 
 					        {
 							
-							    scripts.onfoxclick();
+							    musSource.onfoxclick();
 					        }
 				break;
 			
@@ -173,7 +173,7 @@ public class TouchAction : MonoBehaviour {                                      
 					
 					if (audio.volume > 0f) 
 					        {
-							    scripts.onejikclick();
+							    musSource.onejikclick();
 					        }
 				break;
 			case "star_prefab":
@@ -184,7 +184,7 @@ public class TouchAction : MonoBehaviour {                                      
 							BallScript.delete (true);
 							if (audio.volume > 0f) 
 					        {
-							    scripts.onballclick();
+							    musSource.onballclick();
 					        }
 				break;
 			case "playGUI":
@@ -209,7 +209,7 @@ public class TouchAction : MonoBehaviour {                                      
 			
 				if (audio.volume > 0f) 
 					{
-						scripts.onmissclick();
+						musSource.onmissclick();
 					}
 				break;
 
