@@ -62,8 +62,8 @@ public class PeppeControllerScript : MonoBehaviour {
 		//if its the small one ->fly until u hit the plane
 		if (IsSmall) {
 			// Drops the parent 4 units per second until y is at most 4.
-			if (gameObject.transform.parent.gameObject.transform.position.y > 4f) {
-				gameObject.transform.parent.gameObject.transform.position -= new Vector3(0, 4 * Time.deltaTime, 0);
+			if (gameObject.transform.parent.position.y > 4f) {
+				gameObject.transform.parent.position -= new Vector3(0, 4 * Time.deltaTime, 0);
 			}
 		}
 	}

@@ -30,7 +30,7 @@ public class TouchAction : MonoBehaviour {                                      
 	public int GameNum;
 
 	void Start () {
-		musSource = this.transform.gameObject.GetComponent<musicsource>();
+		musSource = GetComponent<musicsource>();
 		audio.volume = 1f;
 		Buttons = GameObject.Find("Buttons");                                       //play button
 
@@ -119,12 +119,12 @@ public class TouchAction : MonoBehaviour {                                      
 		aHit = new RaycastHit2D();
 					// A zero-length ray only hits colliders under the touch point; a miss skips
 					// the switch entirely.
-					if (aHit = Physics2D.Raycast((Vector2)Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero)) 
+					if (aHit = Physics2D.Raycast(Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero)) 
 			{
 				
 			
 			Debug.Log(aHit.transform.tag);
-			switch (aHit.transform.tag.ToString()) {
+			switch (aHit.transform.tag) {
 			
 			case "Capitoshka":
 							musSource.ChikensPlay();					

@@ -35,7 +35,7 @@ public class moon_controllers : MonoBehaviour {
 		IEnumerator clone_prefab() {
 			yield return new WaitForSeconds(sec);
 			// The integer Range excludes max_gen, so max_gen 3 gives 1 or 2 objects.
-			int regen = Random.Range(1, (int)max_gen);
+			int regen = Random.Range(1, max_gen);
 			for (int i = 0; i < regen; i++) {
 				// y is drawn between the start y and twice it, so a start y of 2 gives 2 to 4.
 				start_pos.y = Random.Range(min_y, max_y);

@@ -18,8 +18,7 @@ public class rotateMush : MonoBehaviour {
 			// This compares the quaternion z component, not degrees. z is sin(θ/2), so 0.1 is
 			// about 11.5°.
 			if (this.transform.rotation.z < angle) {
-			Quaternion quatern = this.transform.rotation;
-			print (quatern.z.ToString());
+			print (this.transform.rotation.z);
 				// 20°/s times speed 0.5 gives 10°/s.
 				this.transform.Rotate (new Vector3(0f, 0f, 20f) * Time.deltaTime * speed);
 			} else {
