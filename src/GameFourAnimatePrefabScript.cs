@@ -88,14 +88,14 @@ public class GameFourAnimatePrefabScript : MonoBehaviour {
     // Death
     void Death()
     {
-        float _speedRoation = 15.5f;
+        float speed = 15.5f;
 
         if (transform.rotation.z <= 120)
         {
             transform.rotation = new Quaternion(
                     transform.rotation.x,
                     transform.rotation.y,
-                    transform.rotation.z + _speedRoation * Time.deltaTime,
+                    transform.rotation.z + speed * Time.deltaTime,
                     transform.rotation.w
                 );
         }
@@ -104,7 +104,7 @@ public class GameFourAnimatePrefabScript : MonoBehaviour {
             
 
             // Falls 15.5 units per second, about 0.26 per frame at 60 fps.
-            transform.position -= new Vector3(0, _speedRoation * Time.deltaTime, 0);
+            transform.position -= new Vector3(0, speed * Time.deltaTime, 0);
         }
         else
         {

@@ -76,9 +76,9 @@ public class ball_controllers : MonoBehaviour {
 				controller.setSprite(sprites[num_sprite]);
 				// The integer Range excludes its upper bound. smechenie needs at least 3 entries,
 				// or RemoveAt throws on an emptied list.
-				int current_cmechenie = Random.Range(0, smechenie_copy.Count - 1);
-				Debug.Log(current_cmechenie);
-				smechenie_copy.RemoveAt(current_cmechenie);
+				int current_smechenie = Random.Range(0, smechenie_copy.Count - 1);
+				Debug.Log(current_smechenie);
+				smechenie_copy.RemoveAt(current_smechenie);
 				// The integer Range gives i or i+1, so ball 2 lands 2 or 3 units right of the
 				// spawner, at z 6.
 				clone.transform.position = new Vector3(clone.transform.position.x + Random.Range(i, i+2), clone.transform.position.y, 6);
