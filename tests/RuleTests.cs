@@ -4,7 +4,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The rules that the jobs rest on: the level timer and switching, the keys, whose balls are whose, the
+/// The rules that play rests on: the level timer and switching, the keys, whose balls are whose, the
 /// mushrooms' ground, death, the background's wrap points, and the walkers' timers, taps and sprites.
 /// </summary>
 public class RuleTests : SceneTest {

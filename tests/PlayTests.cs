@@ -3,9 +3,9 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// One test a job, played through the example's scene with taps, keys and waiting.
+/// What a player does, each played through the example's scene with taps, keys and waiting.
 /// </summary>
-public class JobTests : SceneTest {
+public class PlayTests : SceneTest {
 
 	[Fact]
 	public void LaunchShowsTheMenuWithTheBackScreenHiddenAndAudioOn () {
