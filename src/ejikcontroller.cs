@@ -27,7 +27,7 @@ public class ejikcontroller : MonoBehaviour {
 		getOut = false;
 		left = false;
 		frame_count = frames;
-		StartCoroutine("fox_goOn");
+		StartCoroutine("ejik_goOn");
 	}
 	public void setgetOut()
 	{
@@ -118,12 +118,12 @@ public class ejikcontroller : MonoBehaviour {
 				frames = 10;
 				getOut = false;
 				// left is already false from setgetOut, so the restarted timer walks it on again.
-				StartCoroutine("fox_goOn");
+				StartCoroutine("ejik_goOn");
 			}
 		}
 	}
 	
-	IEnumerator fox_goOn() {
+	IEnumerator ejik_goOn() {
 		yield return new WaitForSeconds(sec);
 		// If a tap already brought it on, the timer does nothing.
 		if (left == false)

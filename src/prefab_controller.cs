@@ -73,9 +73,9 @@ public class prefab_controller : MonoBehaviour {
 			// The collider goes off first so it cannot be tapped again during the 1.8 s wait.
 			this.GetComponent<BoxCollider2D>().enabled = false;
 			GetComponent<SpriteRenderer>().sprite = AfterDestroy;
-		GameObject Obj = Instantiate (GlobalChiken, this.transform.position, Quaternion.identity) as GameObject;
-		Obj.GetComponent<PepaOverlay> ().Peppa.LevelController = LevelController;
-		Obj.SetActive(true);
+		GameObject chick = Instantiate (GlobalChiken, this.transform.position, Quaternion.identity) as GameObject;
+		chick.GetComponent<PepaOverlay> ().Peppa.LevelController = LevelController;
+		chick.SetActive(true);
 		Debug.Log ("Created");
 			isDestroy = true;
 			StartCoroutine("DeleteAfterDestroy");
